@@ -106,8 +106,15 @@ namespace usbtest
         {
             HIDDLLInterface.DisconnectFromHID();
             Text = "No Conected";
-            VendorID = Conversions.ToLong("&H" + Tvendor.Text);
-            ProductID = Conversions.ToLong("&H" + Tproductid.Text);
+            try
+            {
+                VendorID = Conversions.ToLong("&H" + Tvendor.Text);
+                ProductID = Conversions.ToLong("&H" + Tproductid.Text);
+            }
+            catch (Exception ex) when (ex is InvalidCastException || ex is OverflowException)
+            {
+                return; // an id that is empty, not hex or too long: stay not connected
+            }
             Form t = this;
             HIDDLLInterface.ConnectToHID(ref t);
         }

@@ -79,6 +79,8 @@ namespace usbtest.Tests
         {
             Conect("5678", "1235");
             Assert.Equal("No Conected", Form.Text);
+            Conect("", "1234"); // an id that is no hex number
+            Assert.Equal("No Conected", Form.Text);
         }
 
         [Fact]
