@@ -80,7 +80,7 @@ namespace usbtest
             // first byte is Report ID, we are not using it, real data starts with second byte
             if (HIDDLLInterface.hidRead(pHandle, ref BufferIn[0]))// returns true when there is data
             {
-                for (int i = 1, loopTo = Math.Min(Strings.Len(Strings.Trim(Tsend.Text)), BufferInSize); i <= loopTo; i++)
+                for (int i = 1; i <= BufferInSize && BufferIn[i] != 0; i++) // data ends at the first zero byte
                     Tin.Text += Conversions.ToString(Strings.Chr(BufferIn[i]));
                 Tin.Text += "\r\n";
             }
@@ -95,6 +95,7 @@ namespace usbtest
             if (Operators.CompareString(DataStr, "", false) != 0) // Do not send empty data
             {
                 BufferOut[0] = 0; // report ID
+                Array.Clear(BufferOut, 1, BufferOutSize); // nothing left of a longer message before
                 for (i = 1; i <= Math.Min(Strings.Len(DataStr), BufferOutSize); i++)
                     // First byte is report ID
                     BufferOut[i] = checked((byte)Strings.Asc(DataStr[i - 1]));
