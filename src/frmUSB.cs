@@ -46,10 +46,10 @@ namespace usbtest
             {
                 Text = "Coneccted";
                 long handle = HIDDLLInterface.hidGetHandle((int)VendorID, (int)ProductID);
-                string VendorNameStr = Lvname.Text;
+                string VendorNameStr = Strings.Space(255);
                 HIDDLLInterface.hidGetVendorName((int)handle, ref VendorNameStr, 255);
                 Lvname.Text = VendorNameStr;
-                string ProductNameStr = Lpname.Text;
+                string ProductNameStr = Strings.Space(255);
                 HIDDLLInterface.hidGetProductName((int)handle, ref ProductNameStr, 255);
                 Lpname.Text = ProductNameStr;
             }

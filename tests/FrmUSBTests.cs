@@ -69,9 +69,14 @@ namespace usbtest.Tests
         {
             Conect("5678", "1234");
             Assert.Equal("Coneccted", Form.Text);
-            // the name comes back in the label's own text, ended by a NUL: the label shows it up to there
+            // the name comes back in its buffer ended by a NUL: the label shows it up to there
             Assert.Equal("MikroElektronika", Find<Label>("Lvname").Text.Split('\0')[0]);
             Assert.Equal("USB HID Echo", Find<Label>("Lpname").Text.Split('\0')[0]);
+            // a name longer than the label's text comes back whole
+            const string LongName = "MikroElektronika USB HID Library Echo Example";
+            File.WriteAllText(BusFile, "5678;1234;MikroElektronika;" + LongName + "\n");
+            Conect("5678", "1234");
+            Assert.Equal(LongName, Find<Label>("Lpname").Text.Split('\0')[0]);
         }
 
         [Fact]
