@@ -45,12 +45,12 @@ namespace usbtest
             if ((HIDDLLInterface.hidGetVendorID(pHandle) == VendorID) & (HIDDLLInterface.hidGetProductID(pHandle) == ProductID))
             {
                 Text = "Coneccted";
-                long handle = HIDDLLInterface.hidGetHandle((int)VendorID, (int)ProductID);
+                int handle = HIDDLLInterface.hidGetHandle((int)VendorID, (int)ProductID);
                 string VendorNameStr = Strings.Space(255);
-                HIDDLLInterface.hidGetVendorName((int)handle, ref VendorNameStr, 255);
+                HIDDLLInterface.hidGetVendorName(handle, ref VendorNameStr, 255);
                 Lvname.Text = VendorNameStr;
                 string ProductNameStr = Strings.Space(255);
-                HIDDLLInterface.hidGetProductName((int)handle, ref ProductNameStr, 255);
+                HIDDLLInterface.hidGetProductName(handle, ref ProductNameStr, 255);
                 Lpname.Text = ProductNameStr;
             }
         } // OnPlugged
