@@ -70,7 +70,7 @@ namespace usbtest
             int handle = HIDDLLInterface.hidGetHandle((int)VendorID, (int)ProductID);
 
             // for callback
-            HIDDLLInterface.hidSetReadNotify(HIDDLLInterface.hidGetHandle((int)VendorID, (int)ProductID), true);
+            HIDDLLInterface.hidSetReadNotify(handle, true);
         } // OnChanged
 
         public void OnRead(int pHandle)
